@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// ParserUtil declares no members, so nothing depends on an instance of it.
+/// </summary>
+public class ParserUtil
+{
+}
