@@ -2,7 +2,6 @@ using System.Collections;
 using UnityEngine;
 using LWitch;
 using Howin;
-using GameHelper;
 using UnityEngine.UI;
 
 public class LoadingGameUI : MonoBehaviour {

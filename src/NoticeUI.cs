@@ -21,7 +21,7 @@ public class NoticeUI : MonoBehaviour {
     /// of replacing the current one at once; only the latest pending message survives, since each
     /// call overwrites the delay fields.
     /// </summary>
-    public static void Show(string message,  CallBack_Void_B callback, float timeToClose,int depth = 0) {
+    public static void Show(string message,  CallBack_Void_B callback, float timeToClose = 0,int depth = 0) {
 
         if (instance != null && instance.gameObject.activeSelf )
         {

@@ -1,0 +1,5 @@
+public class BackpackConfig : PayDataRow
+{
+    public int index;
+    public bool off;
+}

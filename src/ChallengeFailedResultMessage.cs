@@ -1,0 +1,4 @@
+public class ChallengeFailedResultMessage
+{
+    public int targetPoint;
+}

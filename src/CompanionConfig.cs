@@ -1,0 +1,4 @@
+public class CompanionConfig : PayDataRow
+{
+    public string headIcon;
+}

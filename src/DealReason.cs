@@ -1,0 +1,9 @@
+public enum DealReason
+{
+    none,
+    buy,
+    upgrade,
+    quickUpgrade,
+    PAY,
+    AD_PAY,
+}

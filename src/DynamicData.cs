@@ -1,0 +1,5 @@
+public static class DynamicData
+{
+    public static float RunScore;
+    public static float RunTime;
+}

@@ -1,0 +1,4 @@
+public class EquipmentConfig : PayDataRow
+{
+    public int index;
+}

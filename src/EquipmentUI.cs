@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class EquipmentUI : MonoBehaviour
+{
+    public const string c_name = "EquipmentUI";
+    public static EquipmentUI instance;
+
+    public int m_index;
+
+    void Awake()
+    {
+        instance = this;
+    }
+
+    public static void Show(int index = 0)
+    {
+        GameHelper.ShowPanelPoor(UIManager.instance, c_name, 0);
+        instance.m_index = index;
+    }
+}

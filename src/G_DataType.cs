@@ -1,0 +1,9 @@
+public enum G_DataType
+{
+    solo,
+    currEndlessType,
+    CurCoinNum,
+    CurMissionGroupId,
+    targetPoint,
+    Coins,
+}

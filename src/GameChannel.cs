@@ -1,0 +1,7 @@
+public enum GameChannel
+{
+    official,
+    Android360,
+    story,
+    mobile,
+}

@@ -1,0 +1,6 @@
+public class GameOverMessage
+{
+    public int targetPoint;
+    public bool endless;
+    public int score;
+}

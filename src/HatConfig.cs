@@ -1,0 +1,5 @@
+public class HatConfig : PayDataRow
+{
+    public int index;
+    public bool off;
+}

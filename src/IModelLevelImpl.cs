@@ -1,0 +1,4 @@
+public interface IModelLevelImpl
+{
+    void OnGameOver(int value);
+}

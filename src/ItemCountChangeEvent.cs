@@ -1,0 +1,9 @@
+public class ItemCountChangeEvent : GameEvent
+{
+    public ItemIDCustom itemId;
+
+    public ItemCountChangeEvent(ItemIDCustom itemId)
+    {
+        this.itemId = itemId;
+    }
+}

@@ -1,0 +1,4 @@
+public enum ItemIDCustom
+{
+    roleStart = 100,
+}

@@ -1,0 +1,7 @@
+public class ModelLevelUIController
+{
+    public static IModelLevelImpl ModelLevelImpl
+    {
+        get { return ModelLevelManager.instance; }
+    }
+}

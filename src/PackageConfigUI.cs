@@ -1,0 +1,4 @@
+public static class PackageConfigUI
+{
+    public static int s_isShowDoubleWindow = 1;
+}

@@ -1,0 +1,7 @@
+public static class PackagePushManage
+{
+    public static void Show(TypePos pos)
+    {
+        HowinLog.Log("PackagePushManage: push " + pos);
+    }
+}

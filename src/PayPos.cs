@@ -1,0 +1,6 @@
+public enum PayPos
+{
+    ResurrentUI,
+    BuyMachine,
+    SHIP,
+}

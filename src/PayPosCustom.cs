@@ -1,0 +1,5 @@
+public enum PayPosCustom
+{
+    SHIP,
+    role,
+}

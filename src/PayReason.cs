@@ -1,0 +1,5 @@
+public enum PayReason
+{
+    MachineAbility,
+    COINS_PAY,
+}

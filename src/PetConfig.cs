@@ -1,0 +1,5 @@
+public class PetConfig : PayDataRow
+{
+    public int index;
+    public bool off;
+}

@@ -1,0 +1,6 @@
+public class RoleAttr : PayDataRow
+{
+    public int showIndex;
+    public string gradeSpriteName;
+    public bool hasModel;
+}

@@ -1,0 +1,7 @@
+public class ShipConfig : PayDataRow
+{
+    public int getPayConfigIDUpgradeByLevel(int level)
+    {
+        return getUpgradePayConfigID(level);
+    }
+}

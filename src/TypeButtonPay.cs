@@ -1,0 +1,6 @@
+public enum TypeButtonPay
+{
+    Coin,
+    upgrade,
+    quickUpgrade,
+}

@@ -1,0 +1,5 @@
+public class VipMessage
+{
+    public int bindItemId;
+    public int bindItemLevel;
+}
