@@ -49,6 +49,7 @@ public class LTUIInterface
             if (paid)
             {
                 HowinLog.Log("LTUIInterface: resurrection paid, the run goes on");
+                GameHelper.HidePanelPoor(UIManager.instance, "ResurrectUI", false);
                 ResumeGame();
             }
         });

@@ -33,8 +33,9 @@ public class UIManager
             panel.name = name;
             m_panels[name] = panel;
         }
+        else
+            panel.SetActive(true);
         m_depths[name] = depth;
-        panel.SetActive(true);
         panel.transform.localPosition = new Vector3(0, 0, depth);
     }
 
