@@ -78,7 +78,11 @@ static class Program
         {
             ParameterInfo[] ps = method.GetParameters();
             object[] values = ps.Select((p, i) => i < args.Length ? Convert(args[i], p.ParameterType) : Type.Missing).ToArray();
-            method.Invoke(target, values);
+            object result = method.Invoke(target, values);
+            if (method.ReturnType != typeof(void))
+            {
+                Console.WriteLine("= " + result);
+            }
         }
     }
 
