@@ -57,7 +57,14 @@ static class Program
         {
             method = type.GetMethods(all).FirstOrDefault(m => m.Name == parts[1]
                 && m.GetParameters().Length >= args.Length
-                && m.GetParameters().Skip(args.Length).All(p => p.IsOptional));
+                && m.GetParameters().Skip(args.Length).All(p => p.IsOptional || !p.ParameterType.IsValueType));
+            FieldInfo field = type.GetField(parts[1], BindingFlags.Public | BindingFlags.Static);
+            if (method == null && field != null && args.Length == 1)
+            {
+                // The run's state, set as the run would set it, e.g. `DynamicData.RunScore 12.9`.
+                field.SetValue(null, Convert(args[0], field.FieldType));
+                return;
+            }
             if (method == null)
             {
                 Console.WriteLine("unknown method: " + words[0] + " with " + args.Length + " argument(s)");
@@ -77,7 +84,7 @@ static class Program
         if (method != null)
         {
             ParameterInfo[] ps = method.GetParameters();
-            object[] values = ps.Select((p, i) => i < args.Length ? Convert(args[i], p.ParameterType) : Type.Missing).ToArray();
+            object[] values = ps.Select((p, i) => i < args.Length ? Convert(args[i], p.ParameterType) : p.IsOptional ? Type.Missing : null).ToArray();
             object result = method.Invoke(target, values);
             if (method.ReturnType != typeof(void))
             {
