@@ -24,9 +24,16 @@ public class GameData
     public Dictionary<string, int> intParams;
     public List<PayGift> payGifts;
 
+    static GameData s_data;
+
+    /// <summary>
+    /// Read from the file once; every manager shares it.
+    /// </summary>
     public static GameData Load()
     {
-        return JsonSerializer.Deserialize<GameData>(Resources.Load<TextAsset>("GameData").text,
-            new JsonSerializerOptions { IncludeFields = true });
+        if (s_data == null)
+            s_data = JsonSerializer.Deserialize<GameData>(Resources.Load<TextAsset>("GameData").text,
+                new JsonSerializerOptions { IncludeFields = true });
+        return s_data;
     }
 }

@@ -9,8 +9,6 @@ using UnityEngine.UI;
 /// </summary>
 public static class GameHelper
 {
-    static Dictionary<string, int> s_intParams;
-
     public static bool isChannelMobile { get { return GameDataManager.getCurrentChannel() == GameChannel.mobile; } }
 
     public static void ShowPanelPoor(UIManager ui, string panelName, int depth = 0)
@@ -45,10 +43,8 @@ public static class GameHelper
 
     public static int GetIntParam(string key, int defaultValue)
     {
-        if (s_intParams == null || s_intParams.Count == 0)
-            s_intParams = GameData.Load().intParams;
         int value;
-        return s_intParams.TryGetValue(key, out value) ? value : defaultValue;
+        return GameData.Load().intParams.TryGetValue(key, out value) ? value : defaultValue;
     }
 
     public static bool isOnEnable(MonoBehaviour mb)

@@ -27,8 +27,11 @@ namespace UnityEngine
         public static int GetInt(string key) => GetInt(key, 0);
         public static bool HasKey(string key) => values.ContainsKey(key);
 
+        // The file is written only when a value changes.
         public static void SetInt(string key, int value)
         {
+            if (values.TryGetValue(key, out int old) && old == value)
+                return;
             values[key] = value;
             Save();
         }
