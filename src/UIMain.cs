@@ -409,6 +409,9 @@ public class UIMain : MonoBehaviour
         GameEventDispatcher.addListener("ItemUpgradeEvent", OnItemUpgradeEvent);
         GameEventDispatcher.addListener("ItemCountChangeEvent", OnItemCountChangeEvent);
         GameHelper.addTouchListener(this, OnClickPreviousRole, OnClickNextRole);
+        m_listAnimator[0].onFinished = RefreshSkillInfo;
+        m_listAnimator[1].onFinished = RefreshRoleInfo;
+        m_listAnimator[2].onFinished = RefreshRoleInfoUpgrade;
     }
 
     public void OnDestroy()

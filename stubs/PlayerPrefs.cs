@@ -25,7 +25,6 @@ namespace UnityEngine
 
         public static int GetInt(string key, int defaultValue) => values.TryGetValue(key, out int value) ? value : defaultValue;
         public static int GetInt(string key) => GetInt(key, 0);
-        public static bool HasKey(string key) => values.ContainsKey(key);
 
         // The file is written only when a value changes.
         public static void SetInt(string key, int value)

@@ -14,16 +14,6 @@ namespace UnityEngine
         public Vector3 localPosition { get; set; }
         public Vector3 localScale { get; set; } = Vector3.one;
         public Transform parent => m_parent;
-        public int childCount => children.Count;
-        public Transform GetChild(int index) => children[index];
-
-        public void SetParent(Transform parent)
-        {
-            if (destroyed)
-                return;
-            Attach(parent);
-            Host.Sync(gameObject);
-        }
 
         internal void Attach(Transform parent)
         {

@@ -17,7 +17,6 @@ namespace UnityEngine
         }
 
         public static Vector3 one => new Vector3(1, 1, 1);
-        public static Vector3 zero => new Vector3(0, 0, 0);
         public override string ToString() => "(" + x + ", " + y + ", " + z + ")";
     }
 

@@ -6,7 +6,7 @@ using Xunit;
 
 public class RoleScreenTests : GameTest
 {
-    static UIMain Main()
+    static UIMain ShowMain()
     {
         UIMain.Show();
         return UIMain.instance;
@@ -16,7 +16,7 @@ public class RoleScreenTests : GameTest
 
     static UIMain ShowRole(int itemId)
     {
-        UIMain ui = Main();
+        UIMain ui = ShowMain();
         while (Role(ui).itemID != itemId)
             ui.OnClickNextRole();
         return ui;
@@ -32,7 +32,7 @@ public class RoleScreenTests : GameTest
         PlayerPrefs.SetInt("current_pet_0", 31);
         ItemManager.instance.AddItem((ItemID)1150, 3);
         GameDataManager.setVal(G_DataType.solo, 1);
-        UIMain ui = Main();
+        UIMain ui = ShowMain();
         RoleAttr role = Role(ui);
         bool owned = role.isGet();
         Assert.True(role.itemID == 100 || !owned);
@@ -69,15 +69,21 @@ public class RoleScreenTests : GameTest
     [Fact]
     public void ArrowsAndSwipeBrowseRolesWrapping()
     {
-        UIMain ui = Main();
+        UIMain ui = ShowMain();
         for (int i = Role(ui).showIndex; i > 0; i--)
             ui.OnClickPreviousRole();
         Assert.Equal(103, UIModelShow.instance.m_role.itemId);
+        Host.Run(1);
+        Assert.Equal(Role(ui).Iitem.name, Text(ui, "m_labelName"));
+        Assert.Equal(Role(ui).Iitem.description, Text(ui, "m_labelRoleDescription"));
         ui.OnClickNextRole();
         Assert.Equal(100, UIModelShow.instance.m_role.itemId);
         TouchListener touch = ui.GetComponent<TouchListener>();
         touch.OnSwipe(-100);
         Assert.Equal(101, UIModelShow.instance.m_role.itemId);
+        Host.Run(1);
+        Assert.Equal(Role(ui).Iitem.name, Text(ui, "m_labelName"));
+        Assert.Equal(Role(ui).Iitem.description, Text(ui, "m_labelRoleDescription"));
         touch.OnSwipe(100);
         touch.OnSwipe(100);
         Assert.Equal(103, UIModelShow.instance.m_role.itemId);
@@ -146,11 +152,11 @@ public class RoleScreenTests : GameTest
     {
         foreach (var (click, screen) in new[] { ("OnClickPet", "UIPet"), ("OnClickEquipment", "EquipmentUI"), ("OnClickHat", "UIHat"), ("OnClickBackpack", "UIBackpack"), ("OnClickCommpanioMain", "UICompanionMain") })
         {
-            Call(Main(), click);
+            Call(ShowMain(), click);
             Assert.False(Shown("UIMain"));
             Assert.True(Shown(screen));
         }
-        UIMain ui = Main();
+        UIMain ui = ShowMain();
         ui.OnClose();
         Assert.True(Shown("SelectModelUI"));
         Assert.False(Shown("UIMain") || Shown("UIModelShow"));
@@ -179,7 +185,7 @@ public class RoleScreenTests : GameTest
     [Fact]
     public void ItemEventsRefreshOnlyWhileShown()
     {
-        UIMain ui = Main();
+        UIMain ui = ShowMain();
         Assert.True(ui.m_buttonBottomPet.m_objectFlag.activeSelf);
         Assert.True(ui.m_objectPackageLusky.activeSelf || ui.m_objectPackageNanazi.activeSelf);
         ItemManager.instance.UseItem(ItemID.coin, 450);
