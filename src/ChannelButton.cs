@@ -51,4 +51,9 @@ public class ChannelButton : MonoBehaviour
         // Once signed in, this hides the button again even after Awake showed it.
         RefreshButton();
     }
+
+    public void OnDestroy()
+    {
+        s_listChannelButton.Remove(this);
+    }
 }

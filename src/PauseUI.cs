@@ -49,7 +49,7 @@ public class PauseUI : MonoBehaviour
         currentCoin.text = "X" + GameDataManager.getVali(G_DataType.CurCoinNum, false).ToString();
         // RunScore is truncated to an int for display, so 12.9 shows as "X12".
         currentDebris.text = "X" + ((int)DynamicData.RunScore);
-        m_labelName.name = "宝箱:";
+        m_labelName.text = "宝箱:";
         GameHelper.SetSpriteCustom(m_spriteBox, m_spriteScore);
         currentTimes.text = LTUIInterface.instance.GetPlayerRunTime();
     }

@@ -82,7 +82,7 @@ public class UIBuyAllStar : MonoBehaviour {
                     message = message + "解锁" + item.name + "\n";
                 }
             }
-
+            UIManager.instance.showAlertTip(message);
 
             if (m_callback != null)
             {

@@ -7,7 +7,10 @@ namespace UnityEngine
         internal bool started;
         internal bool enabledMsg;
 
-        public GameObject gameObject { get; internal set; }
+        GameObject m_gameObject;
+
+        // As in Unity, a destroyed component no longer reaches its object.
+        public GameObject gameObject { get => destroyed ? throw new MissingReferenceException(GetType().Name) : m_gameObject; internal set => m_gameObject = value; }
         public Transform transform => gameObject.transform;
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public T[] GetComponentsInChildren<T>(bool includeInactive) => gameObject.GetComponentsInChildren<T>(includeInactive);
@@ -16,5 +19,10 @@ namespace UnityEngine
 
     public class Behaviour : Component
     {
+    }
+
+    public class MissingReferenceException : System.Exception
+    {
+        public MissingReferenceException(string type) : base("The object of type '" + type + "' has been destroyed but you are still trying to access it.") { }
     }
 }

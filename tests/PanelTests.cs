@@ -97,6 +97,7 @@ public class PanelTests : GameTest
         Assert.Contains("sign-in requested", Log(button.OnClickChannel));
         Assert.True(button.gameObject.activeSelf);
         ChannelButton other = UnityEngine.Object.Instantiate(button);
+        UnityEngine.Object.Destroy(UnityEngine.Object.Instantiate(button).gameObject);
         Open<ActivitysInterface>().LoginQHSuccess();
         Assert.Equal(1, PlayerPrefs.GetInt("HasLogin"));
         Assert.False(button.gameObject.activeSelf);
